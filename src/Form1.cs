@@ -5,6 +5,8 @@ using System.Data.Odbc;
 
 namespace RRU2881Demo
 {
+    public delegate void SearchCallBack();
+
     public partial class Form1 : System.Windows.Forms.Form
     {
         public class ctcplist
@@ -15,6 +17,32 @@ namespace RRU2881Demo
         }
         public static byte antinfo = 0;
         private static SearchCallBack searchCallBack = new SearchCallBack(searchCB);
+        private byte fComAdr;
+        private int fCmdRet;
+        private int frmcomportindex;
+
+        public Form1()
+        {
+            InitializeComponent();
+        }
+
+        private static void searchCB()
+        {
+        }
+
+        private byte[] HexStringToByteArray(string s)
+        {
+            byte[] buffer = new byte[s.Length / 2];
+            for (int i = 0; i < s.Length; i += 2)
+                buffer[i / 2] = Convert.ToByte(s.Substring(i, 2), 16);
+            return buffer;
+        }
+
+        private string GetReturnCodeDesc(int cmdRet)
+        {
+            return cmdRet == 0xFF ? "参数错误" : "错误代码 " + cmdRet;
+        }
+
         private void btReturnLoss_Click(object sender, EventArgs e)
         {
             Byte[] fm = new Byte[4];
@@ -71,6 +99,17 @@ namespace RRU2881Demo
         }
 
         delegate void WriteLogUnSafe(CustomControl.LogRichTextBox logRichTxt, string strLog, int nType);
+        private void WriteLog(CustomControl.LogRichTextBox logRichTxt, string strLog, int nType)
+        {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new WriteLogUnSafe(WriteLog), logRichTxt, strLog, nType);
+                return;
+            }
+            logRichTxt.SelectionStart = logRichTxt.TextLength;
+            logRichTxt.SelectionColor = nType == 1 ? System.Drawing.Color.Red : System.Drawing.Color.Black;
+            logRichTxt.AppendText(DateTime.Now.ToString("HH:mm:ss ") + strLog + "\n");
+        }
 
     }
 }

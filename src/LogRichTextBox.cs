@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace CustomControl
+{
+    public class LogRichTextBox : RichTextBox
+    {
+    }
+}
