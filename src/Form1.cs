@@ -48,7 +48,7 @@ namespace RRU2881Demo
             Byte[] fm = new Byte[4];
 
             Byte fptr = (Byte) cbbAnt.SelectedIndex;
-            Byte fneedgain = 0;
+            Byte returnLoss = 0;
             string f_string = cmbReturnLossFreq.Text;
             // MHz text becomes kHz, so 915.5 gives 915500; parsing follows the current culture and
             // throws on non-numeric text.
@@ -62,7 +62,7 @@ namespace RRU2881Demo
 
             // Cleared first so a failed measurement leaves no earlier reading on screen.
             textReturnLoss.Text = "";
-            fCmdRet = UHF.RWDev.MeasureReturnLoss(ref fComAdr, fm, fptr, ref fneedgain, frmcomportindex);
+            fCmdRet = UHF.RWDev.MeasureReturnLoss(ref fComAdr, fm, fptr, ref returnLoss, frmcomportindex);
 
             if (fCmdRet != 0)
             {
@@ -72,8 +72,8 @@ namespace RRU2881Demo
             }
             else
             {
-                // fneedgain is filled by the device call and shown only when it returns 0.
-                textReturnLoss.Text = fneedgain.ToString() + "dB";
+                // returnLoss is filled by the device call and shown only when it returns 0.
+                textReturnLoss.Text = returnLoss.ToString() + "dB";
                 string temps = "测量回损成功 ";
                 WriteLog(lrtxtLog, temps, 0);
             }
