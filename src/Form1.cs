@@ -52,7 +52,7 @@ namespace RRU2881Demo
             string f_string = cmbReturnLossFreq.Text;
             // MHz text becomes kHz, so 915.5 gives 915500; parsing follows the current culture and
             // throws on non-numeric text.
-            float ffreq_temp = Convert.ToSingle(Convert.ToSingle(f_string) * 1000);
+            float ffreq_temp = Convert.ToSingle(f_string) * 1000;
             int ffreq = Convert.ToInt32(ffreq_temp);
 
             // Eight hex digits give the four-byte big-endian frequency, e.g. 915500 becomes
