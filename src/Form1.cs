@@ -45,7 +45,7 @@ namespace RRU2881Demo
 
         private void btReturnLoss_Click(object sender, EventArgs e)
         {
-            Byte[] fm = new Byte[4];
+            Byte[] fm;
 
             Byte fptr = (Byte) cbbAnt.SelectedIndex;
             Byte returnLoss = 0;
