@@ -47,7 +47,7 @@ namespace RRU2881Demo
         {
             Byte[] fm;
 
-            Byte fptr = (Byte) cbbAnt.SelectedIndex;
+            Byte ant = (Byte) cbbAnt.SelectedIndex;
             Byte returnLoss = 0;
             string f_string = cmbReturnLossFreq.Text;
             // MHz text becomes kHz, so 915.5 gives 915500; parsing follows the current culture and
@@ -62,7 +62,7 @@ namespace RRU2881Demo
 
             // Cleared first so a failed measurement leaves no earlier reading on screen.
             textReturnLoss.Text = "";
-            fCmdRet = UHF.RWDev.MeasureReturnLoss(ref fComAdr, fm, fptr, ref returnLoss, frmcomportindex);
+            fCmdRet = UHF.RWDev.MeasureReturnLoss(ref fComAdr, fm, ant, ref returnLoss, frmcomportindex);
 
             if (fCmdRet != 0)
             {
