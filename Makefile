@@ -6,4 +6,4 @@ Program.exe: src/*.cs stubs/*.cs
 .PHONY: test
 test:
 	mcs $(REFS) -main:RRU2881Demo.Form1 -out:tests.exe src/*.cs stubs/*.cs tests/*.cs
-	xvfb-run -a mono tests.exe
+	xvfb-run -a -s -noreset mono tests.exe
